@@ -71,7 +71,7 @@ public class RandamH : MonoBehaviour
         else if (number <= 85) { btn17.onClick.Invoke(); }
         else if (number <= 90) { btn18.onClick.Invoke(); }
         else if (number <= 95) { btn19.onClick.Invoke(); }
-        else { btn19.onClick.Invoke(); }
+        else { btn20.onClick.Invoke(); }
         yield return new WaitForSeconds(a);
         RandamSwH = false;
     }
