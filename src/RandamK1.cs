@@ -27,9 +27,9 @@ public class RandamK1 : MonoBehaviour
 
     IEnumerator RandamOn()
     {
-        // The max is exclusive, so number is 1..67. btn1 covers 25 values, btn2 covers 15, and
-        // btn3 covers 25.
-        number = Random.Range(1, 68);
+        // The max is exclusive, so number is 1..99. btn1 covers 25 values, btn2 15, btn3 25, btn4 15
+        // and btn5 19.
+        number = Random.Range(1, 100);
         RandamSw = true;
         if (number <= 25) { btn1.onClick.Invoke(); }
         else if (number <= 40) { btn2.onClick.Invoke(); }
