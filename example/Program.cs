@@ -12,9 +12,8 @@ public static class Program
 
     public static int Main(string[] args)
     {
-        float seconds = 0f;
         if (args.Length < 2 || !Components.Contains(args[0])
-            || !float.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
+            || !float.TryParse(args[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
         {
             Console.Error.WriteLine("usage: example Randam1|RandamH|RandamK|RandamK1|RandamVoice SECONDS [Method@SECOND ...]");
             return 2;
