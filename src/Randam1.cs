@@ -45,6 +45,7 @@ public class Randam1 : MonoBehaviour
 
     public void Randam1booloff()
     {
+        StopAllCoroutines();
         RandamSw1 = false;
     }
     public void Randam05int() { a = 5f; }

@@ -78,11 +78,11 @@ public class RandamH : MonoBehaviour
 
 
     /// <summary>
-    /// Clearing the flag mid-wait starts a new cycle on the next frame. The old coroutine still
-    /// clears the flag when its own wait ends.
+    /// Stops the waiting cycle and clears the flag, so a new cycle starts on the next frame.
     /// </summary>
     public void RandamHbooloff()
     {
+        StopAllCoroutines();
         RandamSwH = false;
     }
     public void RandamH10int() { a = 10f; }

@@ -228,11 +228,12 @@ public class RandamK : MonoBehaviour
 
 
     /// <summary>
-    /// Forces a new pick on the next frame. The running coroutine is not stopped; it still finishes
-    /// its wait and clears the flag again, so two cycles can overlap.
+    /// Forces a new pick on the next frame. The waiting coroutine is stopped first, so cycles never
+    /// overlap.
     /// </summary>
     public void Randambooloff()
     {
+        StopAllCoroutines();
         RandamSw = false;
     }
     /// <summary>

@@ -45,6 +45,7 @@ public class RandamK1 : MonoBehaviour
 
     public void Randambooloff()
     {
+        StopAllCoroutines();
         RandamSw = false;
     }
     public void RandamK10int() { a = 10f; }

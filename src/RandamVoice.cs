@@ -65,11 +65,12 @@ public class RandamVoice : MonoBehaviour
 
 
     /// <summary>
-    /// Starts a new voice on the next frame. The pending coroutine still runs out its wait and then
+    /// Starts a new voice on the next frame. The pending coroutine is stopped, so its wait no longer
     /// clears the flag.
     /// </summary>
     public void RandamVoicebooloff()
     {
+        StopAllCoroutines();
         RandamSwV = false;
 
     }

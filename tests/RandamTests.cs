@@ -106,13 +106,13 @@ public class RandamTests
 
     [Theory]
     [MemberData(nameof(Booloffs))]
-    public void BooloffPressesOnTheNextFrameWhileTheOldWaitStillRunsOut(string name, float a, string booloff)
+    public void BooloffStopsTheWaitAndPressesOnTheNextFrame(string name, float a, string booloff)
     {
         var host = new Host(name);
         host.RunTo(2f);
         host.Call(booloff);
         host.RunTo(a + 3f);
 
-        Assert.Equal(new[] { 0f, 2f, a, a + 2f }, host.Times);
+        Assert.Equal(new[] { 0f, 2f, a + 2f }, host.Times);
     }
 }

@@ -17,6 +17,14 @@ namespace UnityEngine
             Step(routine);
         }
 
+        /// <summary>
+        /// Drops every waiting routine of this behaviour.
+        /// </summary>
+        public void StopAllCoroutines()
+        {
+            pending.Clear();
+        }
+
         private void Step(IEnumerator routine)
         {
             if (routine.MoveNext())
